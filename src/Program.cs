@@ -81,12 +81,12 @@ namespace Day_14
                 // Matching is exact against the upper-cased input, so extra spaces or punctuation
                 // match neither list. An answer found in neither list gets no reply and moves
                 // straight on, unlike the other questions, which print a prompt.
-                if (good.Any(queen3.Equals))
+                if (bad.Any(queen3.Equals))
                 {
                     goodAnswer = false;
                     Reply(goodAnswer);
                 }
-                else if(bad.Any(queen3.Equals))
+                else if(good.Any(queen3.Equals))
                 {
                     goodAnswer = true;
                     Reply(goodAnswer);
@@ -154,9 +154,9 @@ namespace Day_14
 
         static void OverallReport(int correctAnswers)
         {
-            // Only counts of 1, 2 and 3 get the first two verdicts. Any other count, including 0
-            // and the maximum of 5, falls to the last branch.
-            if (correctAnswers == 1 || correctAnswers == 2)
+            // Counts of 0, 1, 2 and 3 get the first two verdicts. Any other count, 4 or the
+            // maximum of 5, falls to the last branch.
+            if (correctAnswers <= 2)
             {
                 TypeOut("\nYou are a failure and should probably get educated. Bet you probably have an iphone too... Cretin");
                 // The extra read keeps the console open until Enter is pressed, since Main returns
