@@ -75,7 +75,7 @@ namespace Day_14
                 TypeOut("\nWho is the best Mario Kart wii character?\n");
                 string[] bad = { "BABY MARIO", "BABY LUIGI", "TOAD", "TOADETTE", "BOWSER JR", "BOO", "KING BOO", "DRY BOWSER", "DRY BONES", "BABY PEACH", "BABY DAISY", "KOOPA TROOPA", "YOSHI", "DIDDY KONG" };
 
-                string[] good = { "MARIO", "LUIGI", "PEACH", "DAISY", "BIRDO", "WARIO", "WALUIGI", "DONKY KONG", "BOWSER", "ROSALINA"};
+                string[] good = { "MARIO", "LUIGI", "PEACH", "DAISY", "BIRDO", "WARIO", "WALUIGI", "DONKEY KONG", "BOWSER", "ROSALINA"};
 
                 string queen3 = Console.ReadLine().ToUpper(); ;
                 // Matching is exact against the upper-cased input, so extra spaces or punctuation
@@ -98,8 +98,8 @@ namespace Day_14
 
                 TypeOut("\nWho is the best Super Smash Bro's character?\n");
                 bool loop = true;
-                string[] good4 = { "IKE", "POKEMON TRAINER", "OLIMAR", "INKILING", "PIKACHU", "PICHU", "LUCINA", "MARTH", "SONIC", "BOWSER", "DONKEY KONG", "DK", "WOLF", "GAME AND WATCH", "MR GAME AND WATCH", "PACMAN"};
-                string[] bad4 = { "LUIGI", "INCENAROAR", "DR MARIO", "JIGGLYPUFF"};
+                string[] good4 = { "IKE", "POKEMON TRAINER", "OLIMAR", "INKLING", "PIKACHU", "PICHU", "LUCINA", "MARTH", "SONIC", "BOWSER", "DONKEY KONG", "DK", "WOLF", "GAME AND WATCH", "MR GAME AND WATCH", "PACMAN"};
+                string[] bad4 = { "LUIGI", "INCINEROAR", "DR MARIO", "JIGGLYPUFF"};
                 // This question repeats only while the answer is in bad4. Any answer in good4 ends
                 // it with a point. Any other text ends it with a mocking reply and no point.
                 while (loop)

@@ -43,7 +43,7 @@ namespace Day_14.Tests
         [Fact]
         public void SmashAsksAgainAfterBadAnswerAndKartGoodScores()
         {
-            string output = Play("Start\nLuigi\nMeta Knight\nMario\nJigglypuff\nIke\nLil Pump\n\n");
+            string output = Play("Start\nLuigi\nMeta Knight\nDonkey Kong\nIncineroar\nInkling\nLil Pump\n\n");
 
             Assert.Contains("Redo the question", output);
             Assert.Contains(Middle, output);
