@@ -28,13 +28,13 @@ namespace Day_14
                 TypeOut("\nWho is better, Mario or Luigi?\n");
                 // Upper-casing makes the comparisons case-insensitive, so "luigi" and "Luigi" both
                 // match "LUIGI".
-                string queen = Console.ReadLine().ToUpper();
-                if (queen == "MARIO")
+                string answer = Console.ReadLine().ToUpper();
+                if (answer == "MARIO")
                 {
                     goodAnswer = false;
                     Reply(goodAnswer);
                 }
-                else if (queen == "LUIGI")
+                else if (answer == "LUIGI")
                 {
                     goodAnswer = true;
                     Reply(goodAnswer);
@@ -52,13 +52,13 @@ namespace Day_14
                 #region Kirby
 
                 TypeOut("\nWho is superior, Kirby or Meta knight?\n");
-                string queen2 = Console.ReadLine().ToUpper();
-                if (queen2 == "META KNIGHT")
+                string answer2 = Console.ReadLine().ToUpper();
+                if (answer2 == "META KNIGHT")
                 {
                     goodAnswer = false;
                     Reply(goodAnswer);
                 }
-                else if (queen2 == "KIRBY")
+                else if (answer2 == "KIRBY")
                 {
                     goodAnswer = true;
                     Reply(goodAnswer);
@@ -77,16 +77,16 @@ namespace Day_14
 
                 string[] good = { "MARIO", "LUIGI", "PEACH", "DAISY", "BIRDO", "WARIO", "WALUIGI", "DONKEY KONG", "BOWSER", "ROSALINA"};
 
-                string queen3 = Console.ReadLine().ToUpper(); ;
+                string answer3 = Console.ReadLine().ToUpper(); ;
                 // Matching is exact against the upper-cased input, so extra spaces or punctuation
                 // match neither list. An answer found in neither list gets no reply and moves
                 // straight on, unlike the other questions, which print a prompt.
-                if (bad.Any(queen3.Equals))
+                if (bad.Any(answer3.Equals))
                 {
                     goodAnswer = false;
                     Reply(goodAnswer);
                 }
-                else if(good.Any(queen3.Equals))
+                else if(good.Any(answer3.Equals))
                 {
                     goodAnswer = true;
                     Reply(goodAnswer);
@@ -104,15 +104,15 @@ namespace Day_14
                 // it with a point. Any other text ends it with a mocking reply and no point.
                 while (loop)
                 {
-                    string queen4 = Console.ReadLine().ToUpper();
-                    if (good4.Any(queen4.Equals))
+                    string answer4 = Console.ReadLine().ToUpper();
+                    if (good4.Any(answer4.Equals))
                     {
                         goodAnswer = true;
                         loop = false;
                         Reply(goodAnswer);
                         correctAnswers += 1;
                     }
-                    else if (bad4.Any(queen4.Equals))
+                    else if (bad4.Any(answer4.Equals))
                     {
                         Console.WriteLine("Get your beta ass outa here. Redo the question MORON.");
                         loop = true;
@@ -128,14 +128,14 @@ namespace Day_14
 
                 #region FinanSquid
                 TypeOut("\nWhos Better, Tee Grizzly or Lil Pump?\n");
-                string sprint = Console.ReadLine().ToUpper();
-                if (sprint == "LIL PUMP")
+                string answer5 = Console.ReadLine().ToUpper();
+                if (answer5 == "LIL PUMP")
                 {
                     goodAnswer = false;
                     Reply(goodAnswer);
                     start = false;
                 }
-                else if (sprint == "TEE GRIZZLY")
+                else if (answer5 == "TEE GRIZZLY")
                 {
                     goodAnswer = true;
                     Reply(goodAnswer);
