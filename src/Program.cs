@@ -77,7 +77,7 @@ namespace Day_14
 
                 string[] good = { "MARIO", "LUIGI", "PEACH", "DAISY", "BIRDO", "WARIO", "WALUIGI", "DONKEY KONG", "BOWSER", "ROSALINA"};
 
-                string answer3 = Console.ReadLine().ToUpper(); ;
+                string answer3 = Console.ReadLine().ToUpper();
                 // Matching is exact against the upper-cased input, so extra spaces or punctuation
                 // match neither list. An answer found in neither list gets no reply and moves
                 // straight on, unlike the other questions, which print a prompt.
