@@ -126,7 +126,7 @@ namespace Day_14
                 }
                 #endregion
 
-                #region FinanSquid
+                #region Rap
                 TypeOut("\nWhos Better, Tee Grizzly or Lil Pump?\n");
                 string answer5 = Console.ReadLine().ToUpper();
                 if (answer5 == "LIL PUMP")
